@@ -40,11 +40,11 @@ namespace RalneTro
         }
         private string HexToString(string hexdata)
         {
-            int i = hexdata.Length;
-            byte[] bytedata = new byte[i / 2];
-            for (int u = 0; u < i; u = u + 2)
+            int length = hexdata.Length;
+            byte[] bytedata = new byte[length / 2];
+            for (int i = 0; i < length; i = i + 2)
             {
-                bytedata[u / 2] = Convert.ToByte(hexdata.Substring(u, 2), 16);
+                bytedata[i / 2] = Convert.ToByte(hexdata.Substring(i, 2), 16);
             }
             return Encoding.Default.GetString(bytedata);
         }
